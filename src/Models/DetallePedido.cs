@@ -1,0 +1,7 @@
+namespace ApiAccesoDatos.Models
+{
+    public class DetallePedido
+    {
+        public int Id { get; set; }
+    }
+}

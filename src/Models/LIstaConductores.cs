@@ -1,0 +1,7 @@
+namespace ApiAccesoDatos.Models
+{
+    public class LIstaConductores
+    {
+        public int Id { get; set; }
+    }
+}

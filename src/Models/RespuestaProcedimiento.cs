@@ -1,0 +1,7 @@
+namespace ApiAccesoDatos.Models
+{
+    public class RespuestaProcedimiento
+    {
+        public int Id { get; set; }
+    }
+}

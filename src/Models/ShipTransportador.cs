@@ -1,0 +1,7 @@
+namespace ApiAccesoDatos.Models
+{
+    public class ShipTransportador
+    {
+        public int Id { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace ApiAccesoDatos.Models
+{
+    public class ShipmentPedidos
+    {
+        public int Id { get; set; }
+    }
+}

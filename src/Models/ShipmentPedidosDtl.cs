@@ -1,0 +1,7 @@
+namespace ApiAccesoDatos.Models
+{
+    public class ShipmentPedidosDtl
+    {
+        public int Id { get; set; }
+    }
+}

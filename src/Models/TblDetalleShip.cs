@@ -1,0 +1,7 @@
+namespace ApiAccesoDatos.Models
+{
+    public class TblDetalleShip
+    {
+        public int Id { get; set; }
+    }
+}

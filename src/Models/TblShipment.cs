@@ -1,0 +1,7 @@
+namespace ApiAccesoDatos.Models
+{
+    public class TblShipment
+    {
+        public int Id { get; set; }
+    }
+}
