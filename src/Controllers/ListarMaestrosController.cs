@@ -21,7 +21,7 @@ namespace ApiAccesoDatos.Controllers
         }
 
         [HttpGet("ListarRutas")]
-        public async Task<ActionResult<IEnumerable<TblRuta>>> GetProducto()
+        public async Task<ActionResult<IEnumerable<TblRuta>>> GetRutas()
         {
             // Rows come from sp_listar_ruta_id, the SQL mapped to TblRuta in the context.
             return await _context.TblRuta.ToListAsync();
